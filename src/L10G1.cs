@@ -1,0 +1,171 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Four code-word buttons must be pressed in order a1 to a4; i counts correct presses.
+/// </summary>
+public class L10G1 : MonoBehaviour 
+{
+	public GameObject p1;
+
+	public string g1;
+	public string g2;
+	public string g3;
+	public string g4;
+	public string w1;
+
+	public string a1 = "Lima";
+	public string a2 = "Oscar";
+	public string a3 = "Victor";
+	public string a4 = "Echo";
+
+
+	public Button btnc1;
+	public Button btnc2;
+	public Button btnc3;
+	public Button btnc4;
+
+	public Button btnx1;
+	public Button btnBack;
+	public Button btnGO;
+	public Button btnNext;
+
+	public int i;
+	public int guess;
+	public int question;
+	public int limit;
+	public Text msg;
+	public Text nxtGame;
+
+
+	public void c1()
+	{
+		g1 = btnc1.GetComponentInChildren<Text>().text;
+
+		// A button whose text differs from its answer is ignored here.
+		if(g1 == a1)
+		{
+			Debug.Log("Same!");
+			i++;
+
+			// i equals 1 only when this is the first correct press; pressed at any other step, the
+			// game ends.
+			if(i == 1)
+			{
+				btnc1.interactable = false;
+			}
+			else
+			{
+				Debug.Log("Game Over!");
+				msg.text = "GAME OVER!";
+				msg.gameObject.SetActive (true);
+
+				p1.gameObject.SetActive (false);
+				btnGO.gameObject.SetActive (true);
+				btnBack.gameObject.SetActive (false);
+			}
+		}
+
+	}
+	public void c2()
+	{
+		g2 = btnc2.GetComponentInChildren<Text>().text;
+
+		if(g2 == a2)
+		{
+			Debug.Log("Same!");
+			i++;
+
+			// i reaches 2 only when c1 was pressed before; otherwise the game ends.
+			if(i == 2)
+			{
+				btnc2.interactable = false;
+			}
+			else
+			{
+				Debug.Log("Game Over!");
+				msg.text = "GAME OVER!";
+				msg.gameObject.SetActive (true);
+
+				p1.gameObject.SetActive (false);
+				btnGO.gameObject.SetActive (true);
+				btnBack.gameObject.SetActive (false);
+			}
+		}
+	}
+	public void c3()
+	{
+		g3 = btnc3.GetComponentInChildren<Text>().text;
+
+		if(g3 == a3)
+		{
+			Debug.Log("Same!");
+			i++;
+
+			if(i == 3)
+			{
+				btnc3.interactable = false;
+			}
+			else
+			{
+				Debug.Log("Game Over!");
+				msg.text = "GAME OVER!";
+				msg.gameObject.SetActive (true);
+
+				p1.gameObject.SetActive (false);
+				btnGO.gameObject.SetActive (true);
+				btnBack.gameObject.SetActive (false);
+			}
+		}
+	}
+	public void c4()
+	{
+		g4 = btnc4.GetComponentInChildren<Text>().text;
+
+		if(g4 == a4)
+		{
+			Debug.Log("Same!");
+			i++;
+			btnc4.interactable = false;
+
+			// Only the fourth correct press in order finishes the lesson and saves progress.
+			if(i == 4)
+			{
+				p1.gameObject.SetActive (false);
+				msg.text = "GAME 1 FINISHED!";
+				DontDestroyOnLoad (nxtGame);
+				// nxtGame's text becomes the resume scene that Resume and ResumeHome read back.
+				PlayerPrefs.SetString ("nxtGame", nxtGame.text);
+				PlayerPrefs.Save();
+				msg.gameObject.SetActive (true);
+				btnBack.gameObject.SetActive (false);
+				btnNext.gameObject.SetActive (true);
+			}
+			else
+			{
+				Debug.Log("Game Over!");
+				msg.text = "GAME OVER!";
+				msg.gameObject.SetActive (true);
+
+				p1.gameObject.SetActive (false);
+				btnGO.gameObject.SetActive (true);
+				btnBack.gameObject.SetActive (false);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Ends the game at any step without changing i or saved progress.
+	/// </summary>
+	public void x1()
+	{
+		Debug.Log("Game Over!");
+		msg.text = "GAME OVER!";
+		msg.gameObject.SetActive (true);
+
+		p1.gameObject.SetActive (false);
+		btnGO.gameObject.SetActive (true);
+		btnBack.gameObject.SetActive (false);
+	}
+	
+}

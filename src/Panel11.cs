@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class Panel11 : MonoBehaviour {
+
+	/// <summary>
+	/// Odd calls show p11 and hide the rest; even calls hide all twelve.
+	/// </summary>
+	public GameObject p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11,p12;
+
+	/// <summary>
+	/// Incremented before the test: the first call (3) opens p11 and the second (4) closes it. The
+	/// counter ignores changes made elsewhere.
+	/// </summary>
+	private int p11c = 2;
+
+	/// <summary>
+	/// Hiding p11 at start keeps it in step with the counter, so the first call opens it.
+	/// </summary>
+	void Start() {
+		p11.gameObject.SetActive (false);
+	}
+
+	public void HideShow(){
+		p11c++;
+		if (p11c % 2 == 0){
+			p11.gameObject.SetActive(false);
+			p1.gameObject.SetActive(false);
+			p2.gameObject.SetActive(false);
+			p3.gameObject.SetActive(false);
+			p4.gameObject.SetActive(false);
+			p5.gameObject.SetActive(false);
+			p6.gameObject.SetActive(false);				
+			p7.gameObject.SetActive(false);
+			p8.gameObject.SetActive(false);				
+			p9.gameObject.SetActive(false);				
+			p10.gameObject.SetActive(false);				
+			p12.gameObject.SetActive(false);
+		}
+		else {
+			p11.gameObject.SetActive(true);
+			p1.gameObject.SetActive(false);
+			p2.gameObject.SetActive(false);
+			p3.gameObject.SetActive(false);
+			p4.gameObject.SetActive(false);
+			p5.gameObject.SetActive(false);
+			p6.gameObject.SetActive(false);				
+			p7.gameObject.SetActive(false);
+			p8.gameObject.SetActive(false);				
+			p9.gameObject.SetActive(false);				
+			p10.gameObject.SetActive(false);				
+			p12.gameObject.SetActive(false);
+		}
+	}
+}
