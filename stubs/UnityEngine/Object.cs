@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's scene objects (Object, GameObject, Component, MonoBehaviour):
 // not the engine, only the members this game's scripts call, so that they build and run without it.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -10,7 +11,7 @@ namespace UnityEngine {
 	/// </summary>
 	public class Object {
 
-		public string name;
+		public string name { get; set; }
 
 		/// <summary>
 		/// No scene is ever unloaded here, so every object outlives a scene load already.
@@ -41,8 +42,8 @@ namespace UnityEngine {
 			activeSelf = value;
 		}
 
-		public T AddComponent<T> () where T : Component, new() {
-			return (T)Attach (new T ());
+		public Component AddComponent (Type componentType) {
+			return Attach ((Component)Activator.CreateInstance (componentType));
 		}
 
 		internal Component Attach (Component component) {
