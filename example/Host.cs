@@ -62,7 +62,7 @@ public static class Host {
 		foreach (FieldInfo field in hidden)
 			SceneObject (field.GetValue (script)).SetActive (false);
 
-		Engine.Add (new GameObject (type.Name), script);
+		Engine.Add (new GameObject (), script);
 		Engine.Start ();
 		for (int k = 0; k < frames && Engine.LoadedScenes.Count == 0; k++)
 			Engine.Frame ();
@@ -85,19 +85,16 @@ public static class Host {
 	}
 
 	/// <summary>
-	/// A fresh, active object for a field, named after it; a Button gets a child Text, its label.
+	/// A fresh, active object for a field; a Button gets a child Text, its label.
 	/// </summary>
 	static UnityEngine.Object Make (FieldInfo field) {
 		if (field.FieldType == typeof (GameObject))
-			return new GameObject (field.Name);
-		if (!typeof (Component).IsAssignableFrom (field.FieldType)) {
-			var asset = (UnityEngine.Object)Activator.CreateInstance (field.FieldType);
-			asset.name = field.Name;
-			return asset;
-		}
-		var host = new GameObject (field.Name);
+			return new GameObject ();
+		if (!typeof (Component).IsAssignableFrom (field.FieldType))
+			return (UnityEngine.Object)Activator.CreateInstance (field.FieldType);
+		var host = new GameObject ();
 		if (field.FieldType == typeof (Button)) {
-			var label = new GameObject ("Text");
+			var label = new GameObject ();
 			label.AddComponent (typeof (Text));
 			Engine.AddChild (host, label);
 		}

@@ -11,8 +11,6 @@ namespace UnityEngine {
 	/// </summary>
 	public class Object {
 
-		public string name { get; set; }
-
 		/// <summary>
 		/// No scene is ever unloaded here, so every object outlives a scene load already.
 		/// </summary>
@@ -27,10 +25,6 @@ namespace UnityEngine {
 
 		internal readonly List<GameObject> children = new List<GameObject> ();
 		readonly List<Component> components = new List<Component> ();
-
-		public GameObject (string name) {
-			this.name = name;
-		}
 
 		public bool activeSelf { get; private set; } = true;
 
@@ -48,7 +42,6 @@ namespace UnityEngine {
 
 		internal Component Attach (Component component) {
 			component.gameObject = this;
-			component.name = name;
 			components.Add (component);
 			return component;
 		}

@@ -12,7 +12,7 @@ namespace UnityEngine {
 
 		static SortedDictionary<string, string> keys;
 
-		public static string FilePath {
+		static string FilePath {
 			get {
 				string path = Environment.GetEnvironmentVariable ("PLAYERPREFS");
 				if (!string.IsNullOrEmpty (path))
