@@ -13,7 +13,7 @@ namespace UnityEngine {
 		/// <summary>
 		/// Seconds on the clock that each frame advances.
 		/// </summary>
-		public const float FrameTime = 0.1f;
+		const float FrameTime = 0.1f;
 
 		public static readonly List<string> LoadedScenes = new List<string> ();
 		public static readonly List<Rect> Drawn = new List<Rect> ();
@@ -50,7 +50,7 @@ namespace UnityEngine {
 		}
 
 		public static void Start () {
-			foreach (MonoBehaviour script in scripts.ToArray ())
+			foreach (MonoBehaviour script in scripts)
 				if (script.gameObject.activeSelf)
 					Call (script, "Start");
 		}
@@ -61,7 +61,7 @@ namespace UnityEngine {
 		public static void Frame () {
 			frame++;
 			Drawn.Clear ();
-			foreach (MonoBehaviour script in scripts.ToArray ())
+			foreach (MonoBehaviour script in scripts)
 				if (script.gameObject.activeSelf)
 					Call (script, "Update");
 			foreach (KeyValuePair<IEnumerator, int> routine in waiting.ToArray ()) {
@@ -70,7 +70,7 @@ namespace UnityEngine {
 					Resume (routine.Key);
 				}
 			}
-			foreach (MonoBehaviour script in scripts.ToArray ())
+			foreach (MonoBehaviour script in scripts)
 				if (script.gameObject.activeSelf)
 					Call (script, "OnGUI");
 		}
