@@ -100,13 +100,11 @@ public class L1G4 : MonoBehaviour {
 	/// </summary>
 	public void x1 () {
 		Debug.Log ("Game Over!");
-		var SET1 = string.Empty;
-		var SET2 = "Level1_4";
 		
 		DontDestroyOnLoad (nxtGame);
-		PlayerPrefs.SetString ("nxtGame", SET1);
+		PlayerPrefs.SetString ("nxtGame", string.Empty);
 		// This second write replaces the first, so "Level1_4" is the value saved under "nxtGame".
-		PlayerPrefs.SetString ("nxtGame", SET2);
+		PlayerPrefs.SetString ("nxtGame", "Level1_4");
 		PlayerPrefs.Save();
 		
 		msg.text = "GAME OVER!";

@@ -140,17 +140,12 @@ public class L2G2 : MonoBehaviour
 
         Debug.Log("Game Over!");
 
-        //Declare and initialize a variable to store next game
-
-        string game = "";
-        string nextGame = ("Level2_2");
-
         DontDestroyOnLoad(nxtGame);
 
         // Only the last value written under "nxtGame" remains, so the key ends up holding
         // "Level2_2" as the game to retry.
-        PlayerPrefs.SetString("nxtGame", game);
-        PlayerPrefs.SetString("nxtGame", nextGame);
+        PlayerPrefs.SetString("nxtGame", "");
+        PlayerPrefs.SetString("nxtGame", "Level2_2");
         //Save data on our local device
         PlayerPrefs.Save();
 
@@ -168,15 +163,10 @@ public class L2G2 : MonoBehaviour
 
         Debug.Log("Game Over!");
 
-        //Declare and initialize a variable to store next game
-
-        string game = "";
-        string nextGame = ("Level2_2");
-
         DontDestroyOnLoad(nxtGame);
 
-        PlayerPrefs.SetString("nxtGame", game);
-        PlayerPrefs.SetString("nxtGame", nextGame);
+        PlayerPrefs.SetString("nxtGame", "");
+        PlayerPrefs.SetString("nxtGame", "Level2_2");
         //Save data on our local device
         PlayerPrefs.Save();
 
@@ -194,15 +184,10 @@ public class L2G2 : MonoBehaviour
 
         Debug.Log("Game Over!");
 
-        //Declare and initialize a variable to store next game
-
-        string game = "";
-        string nextGame = ("Level2_2");
-
         DontDestroyOnLoad(nxtGame);
 
-        PlayerPrefs.SetString("nxtGame", game);
-        PlayerPrefs.SetString("nxtGame", nextGame);
+        PlayerPrefs.SetString("nxtGame", "");
+        PlayerPrefs.SetString("nxtGame", "Level2_2");
         //Save data on our local device
         PlayerPrefs.Save();
 
@@ -220,15 +205,10 @@ public class L2G2 : MonoBehaviour
 
         Debug.Log("Game Over!");
 
-        //Declare and initialize a variable to store next game
-
-        string game = "";
-        string nextGame = ("Level2_2");
-
         DontDestroyOnLoad(nxtGame);
 
-        PlayerPrefs.SetString("nxtGame", game);
-        PlayerPrefs.SetString("nxtGame", nextGame);
+        PlayerPrefs.SetString("nxtGame", "");
+        PlayerPrefs.SetString("nxtGame", "Level2_2");
         //Save data on our local device
         PlayerPrefs.Save();
 

@@ -40,17 +40,12 @@ public class L3G4 : MonoBehaviour
         {
             Debug.Log("Game Over!");
 
-            //Declare and initialize a variable to store next game
-
-            string game = "";
-            string nextGame = ("Level3_4");
-
             DontDestroyOnLoad(nxtGame);
 
-            PlayerPrefs.SetString("nxtGame", game);
+            PlayerPrefs.SetString("nxtGame", "");
             // Only the last write under "nxtGame" remains, so a failure stores "Level3_4" as the
             // game to retry.
-            PlayerPrefs.SetString("nxtGame", nextGame);
+            PlayerPrefs.SetString("nxtGame", "Level3_4");
             //Save data on our local device
             PlayerPrefs.Save();
 
@@ -76,15 +71,10 @@ public class L3G4 : MonoBehaviour
         {
             Debug.Log("Game Over!");
 
-            //Declare and initialize a variable to store next game
-
-            string game = "";
-            string nextGame = ("Level3_4");
-
             DontDestroyOnLoad(nxtGame);
 
-            PlayerPrefs.SetString("nxtGame", game);
-            PlayerPrefs.SetString("nxtGame", nextGame);
+            PlayerPrefs.SetString("nxtGame", "");
+            PlayerPrefs.SetString("nxtGame", "Level3_4");
             //Save data on our local device
             PlayerPrefs.Save();
 
@@ -109,15 +99,10 @@ public class L3G4 : MonoBehaviour
         {
             Debug.Log("Game Over!");
 
-            //Declare and initialize a variable to store next game
-
-            string game = "";
-            string nextGame = ("Level3_4");
-
             DontDestroyOnLoad(nxtGame);
 
-            PlayerPrefs.SetString("nxtGame", game);
-            PlayerPrefs.SetString("nxtGame", nextGame);
+            PlayerPrefs.SetString("nxtGame", "");
+            PlayerPrefs.SetString("nxtGame", "Level3_4");
             //Save data on our local device
             PlayerPrefs.Save();
 
@@ -141,14 +126,9 @@ public class L3G4 : MonoBehaviour
         {
             Debug.Log("Game Over!");
 
-            //Declare and initialize a variable to store next game
-
-            string game = "";
-            string nextGame = ("Level3_4");
-
             DontDestroyOnLoad(nxtGame);
-            PlayerPrefs.SetString("nxtGame", game);
-            PlayerPrefs.SetString("nxtGame", nextGame);
+            PlayerPrefs.SetString("nxtGame", "");
+            PlayerPrefs.SetString("nxtGame", "Level3_4");
             //Save data on our local device
             PlayerPrefs.Save();
 
@@ -168,15 +148,10 @@ public class L3G4 : MonoBehaviour
         {
             Debug.Log("Game Over!");
 
-            //Declare and initialize a variable to store next game
-
-            string game = "";
-            string nextGame = ("Level3_4");
-
             DontDestroyOnLoad(nxtGame);
 
-            PlayerPrefs.SetString("nxtGame", game);
-            PlayerPrefs.SetString("nxtGame", nextGame);
+            PlayerPrefs.SetString("nxtGame", "");
+            PlayerPrefs.SetString("nxtGame", "Level3_4");
             //Save data on our local device
             PlayerPrefs.Save();
 
@@ -197,14 +172,12 @@ public class L3G4 : MonoBehaviour
             btnBack.gameObject.SetActive(false);
             btnNext.gameObject.SetActive(true);
 
-            string game = "";
             // On success "nxtGame" becomes "Level3_5", so the stored game moves past this one.
-            string nextGame = ("Level3_5");
 
             DontDestroyOnLoad(nxtGame);
 
-            PlayerPrefs.SetString("nxtGame", game);
-            PlayerPrefs.SetString("nxtGame", nextGame);
+            PlayerPrefs.SetString("nxtGame", "");
+            PlayerPrefs.SetString("nxtGame", "Level3_5");
             //Save data on our local device
             PlayerPrefs.Save();
 

@@ -217,19 +217,17 @@ public class L3G5 : MonoBehaviour {
 		Debug.Log("Game Over!");
 
 		//to reset the PLayer prefs after the game
-		string nxGame2 = string.Empty;
 		// Both writes below go to "nxtGame" and only the second is kept, so after a game over the
 		// stored next game is Level3_5.
-		string n2 = "Level3_5";
 
 		// to save the value of string even load scene
 		Object.DontDestroyOnLoad (nxtGame);
 
 		// to remove the value of the nextgame string
-		PlayerPrefs.SetString ("nxtGame", nxGame2);
+		PlayerPrefs.SetString ("nxtGame", string.Empty);
 
 		// to set back the value of the next game even if the play again
-		PlayerPrefs.SetString ("nxtGame", n2);
+		PlayerPrefs.SetString ("nxtGame", "Level3_5");
 
 		//to save the Text input in the Player prefs
 		PlayerPrefs.Save ();

@@ -219,19 +219,17 @@ public class L4G5 : MonoBehaviour {
 			badgeImage.gameObject.SetActive (true);
 
 			//to reset the PLayer prefs after the game
-			string nxGame2 = string.Empty;
 			// On a finish "nxtGame" ends as Instruction5. On a game over unChange sets Level4_5
 			// instead.
-			string n2 = "Instruction5";
 
 			// to save the value of string even load scene
 			Object.DontDestroyOnLoad (nxtGame);
 
 			// to remove the value of the nextgame string
-			PlayerPrefs.SetString ("nxtGame", nxGame2);
+			PlayerPrefs.SetString ("nxtGame", string.Empty);
 
 			// to set back the value of the next game even if the play again
-			PlayerPrefs.SetString ("nxtGame", n2);
+			PlayerPrefs.SetString ("nxtGame", "Instruction5");
 
 			//to save the Text input in the Player prefs
 			PlayerPrefs.Save ();
@@ -261,17 +259,15 @@ public class L4G5 : MonoBehaviour {
 		Debug.Log ("Game Over!");
 
 		//to reset the PLayer prefs after the game
-		string nxGame2 = string.Empty;
-		string n2 = "Level4_5";
 
 		// to save the value of string even load scene
 		Object.DontDestroyOnLoad (nxtGame);
 
 		// to remove the value of the nextgame string
-		PlayerPrefs.SetString ("nxtGame", nxGame2);
+		PlayerPrefs.SetString ("nxtGame", string.Empty);
 
 		// to set back the value of the next game even if the play again
-		PlayerPrefs.SetString ("nxtGame", n2);
+		PlayerPrefs.SetString ("nxtGame", "Level4_5");
 
 		//to save the Text input in the Player prefs
 		PlayerPrefs.Save ();

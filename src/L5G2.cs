@@ -102,11 +102,9 @@ public class L5G2 : MonoBehaviour {
     public void x1()
     {
         Debug.Log("Game Over!");
-        string s1 = string.Empty;
-        string nxtGameScene = "Level5_2";
         DontDestroyOnLoad(nxtGame);
-        PlayerPrefs.SetString("nxtGame", s1);
-        PlayerPrefs.SetString("nxtGame", nxtGameScene);
+        PlayerPrefs.SetString("nxtGame", string.Empty);
+        PlayerPrefs.SetString("nxtGame", "Level5_2");
         PlayerPrefs.Save();
         msg.text = "GAME OVER!";
         msg.gameObject.SetActive(true);

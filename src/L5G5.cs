@@ -214,11 +214,9 @@ public class L5G5 : MonoBehaviour {
         Debug.Log("Game Over!");
         msg2.text = "GAME OVER!";
         msg2.gameObject.SetActive(true);
-        string s1 = string.Empty;
-        string nxtGameScene = "Level5_5";
         DontDestroyOnLoad(nxtGame);
-        PlayerPrefs.SetString("nxtGame", s1);
-        PlayerPrefs.SetString("nxtGame", nxtGameScene);
+        PlayerPrefs.SetString("nxtGame", string.Empty);
+        PlayerPrefs.SetString("nxtGame", "Level5_5");
         PlayerPrefs.Save();
         // Hiding p1 removes every item button, so no further picks can count after a game over.
         p1.gameObject.SetActive(false);
@@ -228,11 +226,9 @@ public class L5G5 : MonoBehaviour {
     void unChange()
     {
         Debug.Log("Game Over!");
-        string s1 = string.Empty;
-        string nxtGameScene = "Level5_5";
         DontDestroyOnLoad(nxtGame);
-        PlayerPrefs.SetString("nxtGame", s1);
-        PlayerPrefs.SetString("nxtGame", nxtGameScene);
+        PlayerPrefs.SetString("nxtGame", string.Empty);
+        PlayerPrefs.SetString("nxtGame", "Level5_5");
         PlayerPrefs.Save();
 
     }

@@ -57,14 +57,12 @@ public class L7G3 : MonoBehaviour
             btnNext.gameObject.SetActive(true);
             // The second SetString replaces the first under the same key, so Save writes
             // "Level7_4" under nxtGame.
-            string b = string.Empty;
-            string g = "Level7_4";
 
             DontDestroyOnLoad(nxtGame); // for dontdestroy
 
-            PlayerPrefs.SetString("nxtGame", b);
+            PlayerPrefs.SetString("nxtGame", string.Empty);
 
-            PlayerPrefs.SetString("nxtGame", g);
+            PlayerPrefs.SetString("nxtGame", "Level7_4");
 
 
             PlayerPrefs.Save();
@@ -81,15 +79,13 @@ public class L7G3 : MonoBehaviour
 
         Debug.Log("Game Over!");
 
-        string b = string.Empty;
         // A miss stores this round's own name under nxtGame.
-        string g = "Level7_3";
 
         DontDestroyOnLoad(nxtGame); // for dontdestroy
 
-        PlayerPrefs.SetString("nxtGame", b);
+        PlayerPrefs.SetString("nxtGame", string.Empty);
 
-        PlayerPrefs.SetString("nxtGame", g);
+        PlayerPrefs.SetString("nxtGame", "Level7_3");
 
 
         PlayerPrefs.Save();

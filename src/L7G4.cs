@@ -145,16 +145,14 @@ public class L7G4 : MonoBehaviour
 
         Debug.Log("Game Over!");
         msg.text = "GAME OVER!";
-        string b = string.Empty;
         // A wrong pick saves this round's own name under nxtGame. Only the second SetString
         // remains once Save runs.
-        string g = "Level7_4";
 
         DontDestroyOnLoad(nxtGame); // for dontdestroy
 
-        PlayerPrefs.SetString("nxtGame", b);
+        PlayerPrefs.SetString("nxtGame", string.Empty);
 
-        PlayerPrefs.SetString("nxtGame", g);
+        PlayerPrefs.SetString("nxtGame", "Level7_4");
 
 
         PlayerPrefs.Save();

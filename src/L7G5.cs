@@ -175,14 +175,12 @@ public class L7G5 : MonoBehaviour
 
         // A wrong pick writes this round's name, Level7_5, under nxtGame. Only the second
         // SetString remains once Save runs.
-        string b = string.Empty;
-        string g = "Level7_5";
 
         DontDestroyOnLoad(nxtGame); // for dontdestroy
 
-        PlayerPrefs.SetString("nxtGame", b);
+        PlayerPrefs.SetString("nxtGame", string.Empty);
 
-        PlayerPrefs.SetString("nxtGame", g);
+        PlayerPrefs.SetString("nxtGame", "Level7_5");
 
 
         PlayerPrefs.Save();

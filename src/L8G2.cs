@@ -148,13 +148,10 @@ public class L8G2 : MonoBehaviour
 	public void x1(){
 		Debug.Log("Game Over!");
 		msg.text = "GAME OVER!";
-		// These locals hide the fields g1 and g2, which keep their last values.
-		string g1 = String.Empty;
-		string g2 = "Level8_2";
 		DontDestroyOnLoad(nxtGame);
-		PlayerPrefs.SetString("nxtGame", g1);
+		PlayerPrefs.SetString("nxtGame", String.Empty);
 		// The second write replaces the first, so nxtGame ends up holding "Level8_2".
-		PlayerPrefs.SetString("nxtGame", g2);
+		PlayerPrefs.SetString("nxtGame", "Level8_2");
 		PlayerPrefs.Save();
 		msg.gameObject.SetActive(true);
 		p1.gameObject.SetActive(false);

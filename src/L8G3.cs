@@ -267,12 +267,10 @@ public class L8G3 : MonoBehaviour
 	public void x1(){
 		Debug.Log("Game Over!");
 		msg.text = "GAME OVER!";
-		string g1 = String.Empty;
 		// Only x1 writes nxtGame. The second SetString replaces the first, leaving "Level8_3".
-		string g2 = "Level8_3";
 		DontDestroyOnLoad(nxtGame);
-		PlayerPrefs.SetString("nxtGame", g1);
-		PlayerPrefs.SetString("nxtGame", g2);
+		PlayerPrefs.SetString("nxtGame", String.Empty);
+		PlayerPrefs.SetString("nxtGame", "Level8_3");
 		PlayerPrefs.Save();
 		msg.gameObject.SetActive(true);
 		p1.gameObject.SetActive(false);

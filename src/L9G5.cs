@@ -105,12 +105,10 @@ public class L9G5 : MonoBehaviour {
 				btnBack.gameObject.SetActive (false);
 				btnNext.gameObject.SetActive (true);
 				badgeImage.gameObject.SetActive (true);
-				string g = string.Empty;
-				string n = "Instruction10";
 				DontDestroyOnLoad (nxtGame);
 				// Only the later write to "nxtGame" stays, so the saved value is "Instruction10".
-				PlayerPrefs.SetString ("nxtGame", g);
-				PlayerPrefs.SetString ("nxtGame", n);
+				PlayerPrefs.SetString ("nxtGame", string.Empty);
+				PlayerPrefs.SetString ("nxtGame", "Instruction10");
 				PlayerPrefs.Save ();
 			}
 		}
@@ -131,11 +129,9 @@ public class L9G5 : MonoBehaviour {
 	/// </summary>
 	void unChange() {
 		Debug.Log ("Game Over!");
-		string g = string.Empty;
-		string n = "Level9_5";
 		DontDestroyOnLoad (nxtGame);
-		PlayerPrefs.SetString ("nxtGame", g);
-		PlayerPrefs.SetString ("nxtGame", n);
+		PlayerPrefs.SetString ("nxtGame", string.Empty);
+		PlayerPrefs.SetString ("nxtGame", "Level9_5");
 		PlayerPrefs.Save ();
 	}
 }
