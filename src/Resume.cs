@@ -15,9 +15,8 @@ public class Resume : MonoBehaviour {
 	/// Saves the nxtGame label text as the scene to resume.
 	/// </summary>
 	public void setCurLevel(){
-		string ng = string.Empty;
 		DontDestroyOnLoad (nxtGame);
-		PlayerPrefs.SetString ("nxtGame", ng);
+		PlayerPrefs.SetString ("nxtGame", string.Empty);
 		// This write replaces the empty value written just before.
 		PlayerPrefs.SetString ("nxtGame", nxtGame.text);
 		PlayerPrefs.Save ();
@@ -26,9 +25,9 @@ public class Resume : MonoBehaviour {
 
 
 	public void resumeGame(){
-		string resume = PlayerPrefs.GetString ("nxtGame");
+		string savedScene = PlayerPrefs.GetString ("nxtGame");
 		PlayerPrefs.Save();
-		SceneManager.LoadScene (resume);
+		SceneManager.LoadScene (savedScene);
 	}
 
 	/// <summary>
@@ -42,9 +41,9 @@ public class Resume : MonoBehaviour {
 		}
 		else if(PlayerPrefs.GetString ("nxtGame") != string.Empty)
 		{
-			string resume = PlayerPrefs.GetString ("nxtGame");
+			string savedScene = PlayerPrefs.GetString ("nxtGame");
 			PlayerPrefs.Save();
-			SceneManager.LoadScene (resume);
+			SceneManager.LoadScene (savedScene);
 		}
 
 	}
